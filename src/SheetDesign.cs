@@ -22,26 +22,26 @@ namespace SheetDesign
 
         private void button1_Click(object sender, RibbonControlEventArgs e)
         {
-            NewSheet newsheet = new NewSheet();
-            newsheet.ShowDialog();           
+            using (NewSheet newsheet = new NewSheet())
+                newsheet.ShowDialog();
         }
 
         private void btnAddObject_Click(object sender, RibbonControlEventArgs e)
         {
-            AddObject addobject = new AddObject();
-            addobject.ShowDialog();            
+            using (AddObject addobject = new AddObject())
+                addobject.ShowDialog();
         }
 
         private void btnAddSubject_Click(object sender, RibbonControlEventArgs e)
         {
-            AddSubject addsubject = new AddSubject();
-            addsubject.ShowDialog();            
+            using (AddSubject addsubject = new AddSubject())
+                addsubject.ShowDialog();
         }
 
         private void btnAddComposition_Click(object sender, RibbonControlEventArgs e)
         {
-            AddComposition addcomposition = new AddComposition();
-            addcomposition.ShowDialog();
+            using (AddComposition addcomposition = new AddComposition())
+                addcomposition.ShowDialog();
         }
 
         private void btnAddProhibit_Click(object sender, RibbonControlEventArgs e)
@@ -122,7 +122,7 @@ namespace SheetDesign
             foreach (Section section in Globals.ThisDocument.Application.ActiveDocument.Sections)
             {
                 //2、 删除页眉
-                Range headerRange = section.Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+                Range headerRange = section.Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
                 headerRange.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
                 headerRange.Font.Size = 9;
                 headerRange.Text = "";

@@ -125,7 +125,7 @@ namespace Microsoft.Office.Interop.Word
 
     public class Section
     {
-        public Dictionary<WdHeaderFooterIndex, Paragraph> Footers = new Dictionary<WdHeaderFooterIndex, Paragraph> { { WdHeaderFooterIndex.wdHeaderFooterPrimary, new Paragraph() } };
+        public Dictionary<WdHeaderFooterIndex, Paragraph> Headers = new Dictionary<WdHeaderFooterIndex, Paragraph> { { WdHeaderFooterIndex.wdHeaderFooterPrimary, new Paragraph() } };
     }
 
     public class PageSetup

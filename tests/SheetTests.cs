@@ -47,6 +47,8 @@ public class SheetTests
     public void Reset()
     {
         ribbon.btnAddProhibit.PerformClick();
+        Range header = document.Sections[0].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range;
+        header.Text = "x";
         document.PageSetup.TextColumns.SetCount(2);
         ribbon.buttonNewSheet.Enabled = false;
         ribbon.btnReset.PerformClick();
@@ -54,6 +56,7 @@ public class SheetTests
         Assert.Equal(WdPaperSize.wdPaperA4, document.PageSetup.PaperSize);
         Assert.Equal(1, document.PageSetup.TextColumns.Count);
         Assert.True(ribbon.buttonNewSheet.Enabled);
+        Assert.Equal("", header.Text);
     }
 
     [Fact]

@@ -65,8 +65,6 @@ namespace SheetDesign
             table.Cell(1, 1).Range.Cells.VerticalAlignment = WdCellVerticalAlignment.wdCellAlignVerticalCenter;
             // Both diagonals are drawn, so the cell shows an X across the text.
             table.Cell(1, 1).Borders[WdBorderType.wdBorderDiagonalDown].LineStyle = WdLineStyle.wdLineStyleSingle;
-            table.Cell(1, 1).Borders[WdBorderType.wdBorderDiagonalDown].LineStyle = WdLineStyle.wdLineStyleSingle;
-            table.Cell(1, 1).Borders[WdBorderType.wdBorderDiagonalUp].LineStyle = WdLineStyle.wdLineStyleSingle;
             table.Cell(1, 1).Borders[WdBorderType.wdBorderDiagonalUp].LineStyle = WdLineStyle.wdLineStyleSingle;
             table.Cell(1, 1).Range.ParagraphFormat.LineSpacingRule = WdLineSpacing.wdLineSpaceSingle;
             

@@ -1,12 +1,6 @@
-using System;
-using System.Drawing;
 using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Office.Interop.Word;
-using System.Windows.Forms;
 using System.Reflection;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using Microsoft.Office.Tools.Word;
 
 
 

@@ -29,8 +29,8 @@ namespace SheetDesign
             btnAddComposition = Factory.CreateRibbonButton();
             btnAddProhibit = Factory.CreateRibbonButton();
             btnAddOptionalItem = Factory.CreateRibbonButton();
-            btnFontGrow = Factory.CreateRibbonButton();
-            btnFontShrink = Factory.CreateRibbonButton();
+            btnLineSpacingGrow = Factory.CreateRibbonButton();
+            btnLineSpacingShrink = Factory.CreateRibbonButton();
             btnReset = Factory.CreateRibbonButton();
             tab1.Groups.Add(group1);
             group1.Items.Add(buttonNewSheet);
@@ -39,8 +39,8 @@ namespace SheetDesign
             group1.Items.Add(btnAddComposition);
             group1.Items.Add(btnAddProhibit);
             group1.Items.Add(btnAddOptionalItem);
-            group1.Items.Add(btnFontGrow);
-            group1.Items.Add(btnFontShrink);
+            group1.Items.Add(btnLineSpacingGrow);
+            group1.Items.Add(btnLineSpacingShrink);
             group1.Items.Add(btnReset);
             buttonNewSheet.Label = "新建答题卡";
             buttonNewSheet.Click += button1_Click;
@@ -54,10 +54,10 @@ namespace SheetDesign
             btnAddProhibit.Click += btnAddProhibit_Click;
             btnAddOptionalItem.Label = "选做题";
             btnAddOptionalItem.Click += button3_Click;
-            btnFontGrow.Label = "增大行距";
-            btnFontGrow.Click += button1_Click_1;
-            btnFontShrink.Label = "减小行距";
-            btnFontShrink.Click += button4_Click;
+            btnLineSpacingGrow.Label = "增大行距";
+            btnLineSpacingGrow.Click += button1_Click_1;
+            btnLineSpacingShrink.Label = "减小行距";
+            btnLineSpacingShrink.Click += button4_Click;
             btnReset.Label = "重置";
             btnReset.Click += btnReset_Click;
             Tabs.Add(tab1);
@@ -71,8 +71,8 @@ namespace SheetDesign
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAddComposition;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAddProhibit;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAddOptionalItem;
-        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnFontGrow;
-        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnFontShrink;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLineSpacingGrow;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLineSpacingShrink;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnReset;
     }
 }

@@ -29,8 +29,8 @@ public class SheetTests
     public void LineSpacingUp()
     {
         document.Application.Selection.ParagraphFormat.LineSpacing = 60;
-        ribbon.btnFontGrow.PerformClick();
-        ribbon.btnFontGrow.PerformClick();
+        ribbon.btnLineSpacingGrow.PerformClick();
+        ribbon.btnLineSpacingGrow.PerformClick();
         Assert.Equal("line spacing 62", document.ToString());
     }
 
@@ -38,8 +38,8 @@ public class SheetTests
     public void LineSpacingDown()
     {
         document.Application.Selection.ParagraphFormat.LineSpacing = 8;
-        ribbon.btnFontShrink.PerformClick();
-        ribbon.btnFontShrink.PerformClick();
+        ribbon.btnLineSpacingShrink.PerformClick();
+        ribbon.btnLineSpacingShrink.PerformClick();
         Assert.Equal("line spacing 6", document.ToString());
     }
 

@@ -43,7 +43,7 @@ namespace SheetDesign
             group1.Items.Add(btnLineSpacingShrink);
             group1.Items.Add(btnReset);
             buttonNewSheet.Label = "新建答题卡";
-            buttonNewSheet.Click += button1_Click;
+            buttonNewSheet.Click += buttonNewSheet_Click;
             btnAddObject.Label = "客观题";
             btnAddObject.Click += btnAddObject_Click;
             btnAddSubject.Label = "主观题";
@@ -53,11 +53,11 @@ namespace SheetDesign
             btnAddProhibit.Label = "禁止作答区";
             btnAddProhibit.Click += btnAddProhibit_Click;
             btnAddOptionalItem.Label = "选做题";
-            btnAddOptionalItem.Click += button3_Click;
+            btnAddOptionalItem.Click += btnAddOptionalItem_Click;
             btnLineSpacingGrow.Label = "增大行距";
-            btnLineSpacingGrow.Click += button1_Click_1;
+            btnLineSpacingGrow.Click += btnLineSpacingGrow_Click;
             btnLineSpacingShrink.Label = "减小行距";
-            btnLineSpacingShrink.Click += button4_Click;
+            btnLineSpacingShrink.Click += btnLineSpacingShrink_Click;
             btnReset.Label = "重置";
             btnReset.Click += btnReset_Click;
             Tabs.Add(tab1);

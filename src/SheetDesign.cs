@@ -14,7 +14,7 @@ namespace SheetDesign
             
         }
 
-        private void button1_Click(object sender, RibbonControlEventArgs e)
+        private void buttonNewSheet_Click(object sender, RibbonControlEventArgs e)
         {
             using (NewSheet newsheet = new NewSheet())
                 newsheet.ShowDialog();
@@ -69,7 +69,7 @@ namespace SheetDesign
             Globals.ThisDocument.Application.ActiveDocument.ActiveWindow.ActivePane.Selection.EndKey(ref unit, ref extend);
         }
 
-        private void button1_Click_1(object sender, RibbonControlEventArgs e)
+        private void btnLineSpacingGrow_Click(object sender, RibbonControlEventArgs e)
         {
             // Switching to an exact rule first makes LineSpacing read and write points, so the +2
             // step is in points whatever rule was in use.
@@ -82,7 +82,7 @@ namespace SheetDesign
                 Globals.ThisDocument.Application.Selection.ParagraphFormat.LineSpacing = curDis + 2;     
         }
 
-        private void button4_Click(object sender, RibbonControlEventArgs e)
+        private void btnLineSpacingShrink_Click(object sender, RibbonControlEventArgs e)
         {
              Globals.ThisDocument.Application.Selection.ParagraphFormat.LineSpacingRule = WdLineSpacing.wdLineSpaceExactly;
              float curDis = Globals.ThisDocument.Application.Selection.ParagraphFormat.LineSpacing;
@@ -93,7 +93,7 @@ namespace SheetDesign
                  Globals.ThisDocument.Application.Selection.ParagraphFormat.LineSpacing = curDis - 2;
         }
 
-        private void button3_Click(object sender, RibbonControlEventArgs e)
+        private void btnAddOptionalItem_Click(object sender, RibbonControlEventArgs e)
         {
             AddOptional addoptional = new AddOptional();
             // Opened modeless, unlike the other dialogs, so the ribbon handler returns at once and
